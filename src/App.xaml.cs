@@ -1,0 +1,9 @@
+using System.Windows;
+
+namespace JednorozmernePoleWPF
+{
+    public partial class App : Application
+    {
+    }
+
+}
