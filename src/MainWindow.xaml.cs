@@ -83,9 +83,7 @@ namespace JednorozmernePoleWPF
             Random rnd = new Random();
             for (int i = 0; i < pocetPrvku; i++)
             {
-                // Random.Next excludes its upper bound, so with 1 and 100 the values run from 1 to
-                // 99 and maxHodnota itself never appears.
-                pole[i] = rnd.Next(minHodnota, maxHodnota);
+                pole[i] = rnd.Next(minHodnota, maxHodnota + 1);
             }
         }
         private void BtnNahodne_Click(object sender, RoutedEventArgs e)
