@@ -55,12 +55,9 @@ namespace JednorozmernePoleWPF
         private void TxtPrvekIndex_LostFocus(object sender, RoutedEventArgs e)
         {
             int index;
-            // A failed parse leaves index at 0, which passes the range check, so non-numeric text
-            // is accepted silently.
-            int.TryParse(TxtPrvekIndex.Text, out index);
-            if (index > pocetPrvku - 1 || index < 0)
+            if (!int.TryParse(TxtPrvekIndex.Text, out index) || index > pocetPrvku - 1 || index < 0)
             {
-                MessageBox.Show($"Chybný index prvku! Index je nastaven horní mez: {pocetPrvku}");
+                MessageBox.Show($"Chybný index prvku! Index je nastaven horní mez: {pocetPrvku - 1}");
                 TxtPrvekIndex.Text = $"{pocetPrvku - 1}";
             }
         }
