@@ -94,6 +94,10 @@ namespace JednorozmernePoleWPF
                 pole[i] = 0;
             }
         }
+        private void BtnNulovat_Click(object sender, RoutedEventArgs e)
+        {
+            NulovatPole();
+        }
         private void ZobrazitPoleJakoText()
         {
             // Jednoduchý výpis textu připojováním ke stringu
