@@ -211,5 +211,9 @@ namespace JednorozmernePoleWPF
             SeraditPole();
             ZobrazitPoleJakoText();
         }
+        private void BtnKonec_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
     }
 }
