@@ -87,6 +87,17 @@ namespace JednorozmernePoleWPF
         {
             NahodnePole();
         }
+        private void BtnJednotlive_Click(object sender, RoutedEventArgs e)
+        {
+            int index;
+            int prvek;
+            if (!int.TryParse(TxtPrvekIndex.Text, out index) || index > pocetPrvku - 1 || index < 0)
+                MessageBox.Show($"Chybný index prvku, musí být v intervalu 0 : {pocetPrvku - 1}");
+            else if (!int.TryParse(TxtHodnota.Text, out prvek))
+                MessageBox.Show("Zadal jste špatně hodnotu prvku!");
+            else
+                pole[index] = prvek;
+        }
         private void NulovatPole()
         {
             for (int i = 0; i < pocetPrvku; i++)
