@@ -52,6 +52,28 @@ namespace JednorozmernePoleWPF
                 }
             }
         }
+        private void TxtMinHodnota_LostFocus(object sender, RoutedEventArgs e)
+        {
+            int pom;
+            if (!int.TryParse(TxtMinHodnota.Text, out pom) || pom > maxHodnota)
+            {
+                MessageBox.Show($"Chybná minimální hodnota, musí být celé číslo nejvýše {maxHodnota}");
+                TxtMinHodnota.Text = minHodnota.ToString();
+            }
+            else
+                minHodnota = pom;
+        }
+        private void TxtMaxHodnota_LostFocus(object sender, RoutedEventArgs e)
+        {
+            int pom;
+            if (!int.TryParse(TxtMaxHodnota.Text, out pom) || pom < minHodnota)
+            {
+                MessageBox.Show($"Chybná maximální hodnota, musí být celé číslo nejméně {minHodnota}");
+                TxtMaxHodnota.Text = maxHodnota.ToString();
+            }
+            else
+                maxHodnota = pom;
+        }
         private void TxtPrvekIndex_LostFocus(object sender, RoutedEventArgs e)
         {
             int index;
@@ -64,10 +86,7 @@ namespace JednorozmernePoleWPF
         private void TxtHodnota_LostFocus(object sender, RoutedEventArgs e)
         {
             int prvek;
-            // A failed parse gives 0, which is below minHodnota while that is 1, so such text is
-            // cleared along with out-of-range numbers.
-            int.TryParse(TxtHodnota.Text, out prvek);
-            if (prvek > maxHodnota || prvek < minHodnota)
+            if (!int.TryParse(TxtHodnota.Text, out prvek) || prvek > maxHodnota || prvek < minHodnota)
             {
                 MessageBox.Show($"Chybná hodnota prvku, musí být v intervalu {minHodnota} : {maxHodnota}");
                 TxtHodnota.Clear();
